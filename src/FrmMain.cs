@@ -11,7 +11,6 @@ using combo_at.common_form;
 using System.Runtime.InteropServices;
 using combo_at.common_class.com_json;
 using System.IO.Ports;
-using WinformControlLibraryExtension;
 using FSLib.App.SimpleUpdater;
 using Microsoft.Win32;//注册表操作专用
 using combo_at.Properties;

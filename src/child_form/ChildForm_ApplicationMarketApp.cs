@@ -520,7 +520,7 @@ namespace combo_at.child_form
                     {
                         if (string.IsNullOrEmpty(dialog.SelectedPath))
                         {
-                            System.Windows.MessageBox.Show("文件夹路径不能为空", "提示");
+                            System.Windows.Forms.MessageBox.Show("文件夹路径不能为空", "提示");
                             return;
                         }
                         string selectPath = dialog.SelectedPath;
@@ -645,7 +645,7 @@ namespace combo_at.child_form
                         {
                             if (string.IsNullOrEmpty(dialog.SelectedPath))
                             {
-                                System.Windows.MessageBox.Show("文件夹路径不能为空", "提示");
+                                System.Windows.Forms.MessageBox.Show("文件夹路径不能为空", "提示");
                                 return;
                             }
                             string selectPath = dialog.SelectedPath;

@@ -150,7 +150,7 @@ namespace combo_at.user_control
             {
                 if (string.IsNullOrEmpty(dialog.SelectedPath))
                 {
-                    System.Windows.MessageBox.Show("文件夹路径不能为空","提示");
+                    System.Windows.Forms.MessageBox.Show("文件夹路径不能为空","提示");
                     return;
                 }
                 Console.WriteLine(dialog.SelectedPath);
