@@ -41,13 +41,13 @@ namespace combo_at
 
         #region 配置文件路径
         #region 存储配置文件路径
-        static string system_config_path = "config\\system_AtConfig.ini";
-        static string system_tools_config_path = "config\\system_ToolsConfig.ini";
-        static string system_download_tools_config_path = "config\\system_DowmLoadToolsConfig.ini";
-        static string system_debug_tools_config_path = "config\\system_DebugToolsConfig.ini";
-        static string system_firms_config_path = "config\\system_WifiFirmsConfig.ini";
-        static string system_ble_firms_config_path = "config\\system_BleFirmsConfig.ini";
-        static string system_mqtt_config_path = "config\\system_MqttConfig.ini";
+        static string system_config_path = "config/system_AtConfig.ini";
+        static string system_tools_config_path = "config/system_ToolsConfig.ini";
+        static string system_download_tools_config_path = "config/system_DowmLoadToolsConfig.ini";
+        static string system_debug_tools_config_path = "config/system_DebugToolsConfig.ini";
+        static string system_firms_config_path = "config/system_WifiFirmsConfig.ini";
+        static string system_ble_firms_config_path = "config/system_BleFirmsConfig.ini";
+        static string system_mqtt_config_path = "config/system_MqttConfig.ini";
 
         public static string System_default_load_module_path
         {
@@ -422,6 +422,7 @@ namespace combo_at
             childForm.FormBorderStyle = FormBorderStyle.None;    //指示窗体无边框的
             childForm.Dock = DockStyle.Fill;    //设置此控件停靠窗体的四个边框  
             childForm.Show();
+            childForm.SendToBack();    //子窗体置于底部面板之下
         }
 
         /// <summary>
@@ -442,6 +443,7 @@ namespace combo_at
             childForm.FormBorderStyle = FormBorderStyle.None;    //指示窗体无边框的
             childForm.Dock = DockStyle.Fill;    //设置此控件停靠窗体的四个边框  
             childForm.Show();
+            childForm.SendToBack();    //子窗体置于底部面板之下
             switch (childForm)
             {
                 case ChildForm_Home x:

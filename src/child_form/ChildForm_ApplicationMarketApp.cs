@@ -389,7 +389,7 @@ namespace combo_at.child_form
         public void system_FirmsConfig(string path)
         {
             string BaseUrl1 = "https://firmware.example/" + path + "/system_WifiFirmsConfig.ini";
-            string PathFileName1 = "config\\system_WifiFirmsConfig.ini";
+            string PathFileName1 = "config/system_WifiFirmsConfig.ini";
             Uri signedUrl1 = new Uri(BaseUrl1);
 
             List<Control> labelList = new List<Control>();
@@ -411,7 +411,7 @@ namespace combo_at.child_form
             }
 
             string BaseUrl2 = "https://firmware.example/" + path + "/system_BleFirmsConfig.ini";
-            PathFileName1 = "config\\system_BleFirmsConfig.ini";
+            PathFileName1 = "config/system_BleFirmsConfig.ini";
             signedUrl1 = new Uri(BaseUrl2);
 
 
@@ -436,7 +436,7 @@ namespace combo_at.child_form
         {
             //获取一个URL，使用SDK给一个URL
             string BaseUrl = "https://firmware.example/COM-AT/COM-AT-FIRMS-INFO/system_WifiFirmsConfig.ini";
-            string PathFileName = "config\\system_WifiFirmsConfig.ini";
+            string PathFileName = "config/system_WifiFirmsConfig.ini";
             AliyunOss();
             Uri signedUrl = new Uri(BaseUrl);
 
@@ -451,7 +451,7 @@ namespace combo_at.child_form
             Console.WriteLine("PathFileName:{0}", readText);
 
             BaseUrl = "https://firmware.example/COM-AT/COM-AT-FIRMS-INFO/system_BleFirmsConfig.ini";
-            PathFileName = "config\\system_BleFirmsConfig.ini";
+            PathFileName = "config/system_BleFirmsConfig.ini";
             AliyunOss();
             signedUrl = new Uri(BaseUrl);
 
@@ -525,7 +525,7 @@ namespace combo_at.child_form
                         }
                         string selectPath = dialog.SelectedPath;
                         Console.WriteLine(selectPath);
-                        FileName = selectPath + "\\" + FileName;
+                        FileName = selectPath + "/" + FileName;
 
 
                         Console.WriteLine("Start_path:{0}", Start_path);
@@ -650,7 +650,7 @@ namespace combo_at.child_form
                             }
                             string selectPath = dialog.SelectedPath;
                             Console.WriteLine(selectPath);
-                            FileName = selectPath + "\\" + FileName;
+                            FileName = selectPath + "/" + FileName;
 
 
                             Console.WriteLine("Start_path:{0}", Start_path);

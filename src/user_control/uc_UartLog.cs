@@ -161,7 +161,7 @@ namespace combo_at.user_control
                 string fileName = DateTime.Now.ToString().Replace("/", "_").Replace(":", "_").Replace(" ", "-") + "_NetLog.txt";
                 // Append mode means a second save within the same second adds to the existing file
                 // instead of replacing it.
-                FileStream fs = new FileStream(LogPath + "\\" + fileName, FileMode.Append, FileAccess.Write);
+                FileStream fs = new FileStream(LogPath + "/" + fileName, FileMode.Append, FileAccess.Write);
                 StreamWriter sw = new StreamWriter(fs);
                 sw.WriteLine(this.richTextBox1.Text);
                 sw.Close();

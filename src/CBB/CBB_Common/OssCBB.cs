@@ -205,12 +205,12 @@ namespace combo_at.CBB.CBB_Common
             {
                 string dir = item.Key;
                 string fileName = Path.GetFileName(dir);
-                string downloadFilename = LocalPath + "\\" + fileName;
+                string downloadFilename = LocalPath + "/" + fileName;
 
                 Console.WriteLine("downloadFilename:" + downloadFilename);
                 // A key ending in "/" is a folder placeholder. Path.GetFileName returns an empty
-                // name for it, so the path ends in "\\" and nothing is downloaded.
-                if (downloadFilename.EndsWith("\\"))
+                // name for it, so the path ends in "/" and nothing is downloaded.
+                if (downloadFilename.EndsWith("/"))
                 {
                     continue;
                 }
