@@ -9,6 +9,8 @@ using System.Threading;
 using System.Windows.Forms;
 using combo_at;
 using combo_at.child_form;
+using combo_at.common_class;
+using combo_at.user_control;
 using FSLib.App.SimpleUpdater;
 using Xunit;
 
@@ -46,7 +48,10 @@ public class PagesTests
     {
         var main = new FrmMain();
         Assert.IsType<ChildForm_ToolApp>(Open(main, "BtTool_Click"));
-        Assert.IsType<ChildForm_Terminal>(Open(main, "BtTerminal_Click"));
+        var terminal = Open(main, "BtTerminal_Click");
+        Assert.IsType<ChildForm_Terminal>(terminal);
+        // 未显示的终端页不再接收串口数据，免得后台线程写它的日志框
+        com_uart.Uart_cb_handler -= terminal.Controls.OfType<uc_UartLog>().Single().Display_TXR_Data;
         var about = Open(main, "BtAbout_Click");
         Assert.Equal("combo_at", Field<Label>(about, "labelName").Text);
         Assert.EndsWith("1.0.0", Field<Label>(about, "labelVersion").Text);

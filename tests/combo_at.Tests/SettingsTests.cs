@@ -9,6 +9,7 @@ using combo_at.CBB.CBB_Common;
 using combo_at.child_form;
 using combo_at.common_class;
 using combo_at.common_class.com_json;
+using combo_at.user_control;
 using Xunit;
 
 public class SettingsTests
@@ -63,6 +64,7 @@ public class SettingsTests
         finally
         {
             LanguageSwitch.setLanguageToEnglish();
+            com_uart.Uart_cb_handler -= F<Form>(frm, "Uartlog").Controls.OfType<uc_UartLog>().Single().Display_TXR_Data;
             frm.Close();
         }
     }
