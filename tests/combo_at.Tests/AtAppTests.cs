@@ -106,6 +106,7 @@ public class AtAppTests : IDisposable
     {
         List<ST_AtParam> ps = new List<ST_AtParam> { P("c", false, "3"), P("a", true, "x y"), P("b", false, "\"q\"") };
         Assert.True(Cmd("AT+T", "OK", 1000, 1).FUNC_CMD(in ps));
+        Assert.True(dev.WaitForReceived("AT+T=\"x y\",\"q\",3", 1000));
         Assert.Equal(new[] { "AT+T=\"x y\",\"q\",3" }, dev.Received);
     }
 
@@ -114,6 +115,7 @@ public class AtAppTests : IDisposable
     {
         List<ST_AtParam> ps = new List<ST_AtParam> { P("b", false, "7") };
         Assert.True(Cmd("AT+T", "OK", 1000, 1).FUNC_CMD(in ps));
+        Assert.True(dev.WaitForReceived("AT+T=A,7,C", 1000));
         Assert.Equal(new[] { "AT+T=A,7,C" }, dev.Received);
     }
 
@@ -122,6 +124,7 @@ public class AtAppTests : IDisposable
     {
         List<ST_AtParam> ps = new List<ST_AtParam>();
         Assert.False(Cmd("XT", "OK", 300, 3).FUNC_CMD(in ps));
+        System.Threading.Thread.Sleep(300); // 设备打印收到的行稍晚于应答
         Assert.Equal(3, dev.Received.Count(l => l == "XT=A,B,C"));
     }
 

@@ -29,6 +29,7 @@ public class PagesTests
             if (box != null)
             {
                 box.BeginInvoke(new Action(box.Close));
+                for (int i = 0; i < 50 && Application.OpenForms.Cast<Form>().Contains(box); i++) Thread.Sleep(100);
                 return Field<string>(box, "msgbox_text");
             }
         }
