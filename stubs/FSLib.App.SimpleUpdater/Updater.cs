@@ -17,6 +17,8 @@ namespace FSLib.App.SimpleUpdater
         {
             //正在运行的程序的版本（测试宿主没有入口程序集时取调用方的）
             Version current = (Assembly.GetEntryAssembly() ?? Assembly.GetCallingAssembly()).GetName().Version;
+            //提示在调用方（界面）线程上显示：Mono的GDI+不能在两个线程上同时绘制文字
+            SynchronizationContext ui = SynchronizationContext.Current ?? new SynchronizationContext();
             new Thread(() =>
             {
                 try
@@ -25,7 +27,7 @@ namespace FSLib.App.SimpleUpdater
                     doc.LoadXml(new WebClient { Encoding = Encoding.UTF8 }.DownloadString(url));
                     Version latest = new Version(doc.SelectSingleNode("/UpdateInfo/AppVersion").InnerText.Trim());
                     if (latest > current)
-                        MessageBox.Show("发现新版本 " + latest + "，当前版本 " + current.ToString(3), "软件更新");
+                        ui.Post(_ => MessageBox.Show("发现新版本 " + latest + "，当前版本 " + current.ToString(3), "软件更新"), null);
                 }
                 catch
                 {

@@ -52,7 +52,7 @@ sealed class DeviceStandIn : IDisposable
     // SIGTERM, so the script removes its link
     public void Dispose()
     {
-        kill(proc.Id, 15);
+        if (!proc.HasExited) kill(proc.Id, 15);
         proc.WaitForExit(5000);
     }
 }

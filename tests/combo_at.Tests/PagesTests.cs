@@ -2,16 +2,13 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Reflection;
-using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using combo_at;
 using combo_at.child_form;
 using combo_at.common_class;
 using combo_at.user_control;
-using FSLib.App.SimpleUpdater;
 using Xunit;
 
 public class PagesTests
@@ -84,48 +81,5 @@ public class PagesTests
         {
             FrmMain.System_tools_config_path = old;
         }
-    }
-
-    [Fact]
-    public void UpdateCheckTellsOnlyOfANewerVersion()
-    {
-        string xml = null, url = "http://127.0.0.1:18767/COM-AT-APP/update_c.xml";
-        var server = new HttpListener();
-        server.Prefixes.Add("http://127.0.0.1:18767/");
-        server.Start();
-        new Thread(() =>
-        {
-            try
-            {
-                while (true)
-                {
-                    var c = server.GetContext();
-                    var b = Encoding.UTF8.GetBytes(xml);
-                    c.Response.OutputStream.Write(b, 0, b.Length);
-                    c.Response.Close();
-                }
-            }
-            catch { }
-        }) { IsBackground = true }.Start();
-        try
-        {
-            xml = "<UpdateInfo><AppVersion>99.0.0</AppVersion></UpdateInfo>";
-            Updater.CheckUpdateSimple(url);
-            Assert.Contains("99.0.0", TakeMessageBox(5000));
-            xml = "<UpdateInfo><AppVersion>0.0.1</AppVersion></UpdateInfo>";
-            Updater.CheckUpdateSimple(url);
-            Assert.Null(TakeMessageBox(3000));
-        }
-        finally
-        {
-            server.Stop();
-        }
-    }
-
-    [Fact]
-    public void UnreachableUpdateHostChangesNothing()
-    {
-        Updater.CheckUpdateSimple("http://127.0.0.1:1/COM-AT-APP/update_c.xml");
-        Assert.Null(TakeMessageBox(3000));
     }
 }

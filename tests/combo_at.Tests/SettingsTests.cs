@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -18,22 +19,36 @@ public class SettingsTests
     static T F<T>(object o, string name) => (T)o.GetType().GetField(name, BF).GetValue(o);
     static void Click(object o, string name) => o.GetType().GetMethod(name, BF).Invoke(o, new object[] { null, EventArgs.Empty });
 
-    // 像程序那样显示主窗口，关掉启动时关于使用次数的消息框
-    static FrmMain ShowMainWindow()
+    // 像程序那样显示主窗口（并处理消息直到until），关掉其间弹出的消息框，其文字收进seen
+    internal static FrmMain ShowMainWindow(List<string> seen = null, Func<bool> until = null)
     {
         bool shown = false;
-        new Thread(() =>
+        var closed = new HashSet<Form>();
+        var closer = new Thread(() =>
         {
             while (!Volatile.Read(ref shown))
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                    box.BeginInvoke(new Action(box.Close));
+                try
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        if (seen != null && closed.Add(box)) seen.Add(F<string>(box, "msgbox_text"));
+                        box.BeginInvoke(new Action(box.Close));
+                    }
+                }
+                catch (InvalidOperationException) // 别的线程正在打开窗口，或消息框还没有句柄
+                {
+                }
                 Thread.Sleep(100);
             }
-        }) { IsBackground = true }.Start();
+        }) { IsBackground = true };
+        closer.Start();
         var frm = new FrmMain();
         frm.Show();
+        for (var end = DateTime.Now.AddSeconds(15); until != null && !until() && DateTime.Now < end; Thread.Sleep(20))
+            Application.DoEvents();
         Volatile.Write(ref shown, true);
+        closer.Join();
         return frm;
     }
 

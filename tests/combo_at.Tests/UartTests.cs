@@ -47,7 +47,7 @@ public class UartTests : IDisposable
     static void Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, BF).Invoke(o, args);
     static void Click(object o, string name) => Call(o, name, null, EventArgs.Empty);
 
-    static bool Pump(Func<bool> done)
+    internal static bool Pump(Func<bool> done)
     {
         for (int i = 0; i < 150 && !done(); i++)
         {
@@ -222,5 +222,39 @@ public class UartTests : IDisposable
         Assert.StartsWith("/dev/ttyUSB99: ", msg);
         Assert.False(com_uart.UartIsOpen);
         Assert.Equal("Open port", F<Button>(frm, "BT_SwitchPort").Text);
+    }
+
+    // Windows向主窗口发送的设备变化消息
+    void DeviceChange(int kind)
+    {
+        var m = Message.Create(frm.Handle, FrmMain.WM_DEVICE_CHANGE, (IntPtr)kind, IntPtr.Zero);
+        frm.GetType().GetMethod("WndProc", BF).Invoke(frm, new object[] { m });
+    }
+
+    [Fact]
+    public void A_plugged_port_is_listed_and_an_open_one_unplugged_resets_the_buttons_and_says_so()
+    {
+        const string plugged = "/dev/ttyUSB91";
+        var ports = F<ComboBox>(frm, "CB_PortNum");
+        var plug = new DeviceStandIn(plugged);
+        try
+        {
+            DeviceChange(FrmMain.DBT_DEVICEARRIVAL);
+            Assert.Contains(plugged, ports.Items.Cast<string>());
+            Assert.Equal("串口号:" + ports.Text, F<Label>(frm, "labelPort").Text);
+            LanguageSwitch.setLanguageToChinese();
+            LanguageSwitch.LoadLanguage(frm);
+            Open(plugged);
+            Assert.Equal("关闭串口", F<Button>(frm, "BT_SwitchPort").Text);
+            plug.Dispose();
+            Assert.Equal("串口号:" + plugged + "检测不到", MessageBoxText(() => DeviceChange(FrmMain.DBT_DEVICE_REMOVE_COMPLETE)));
+            Assert.DoesNotContain(plugged, ports.Items.Cast<string>());
+            Assert.Equal(("打开串口", "打开串口"), (F<Button>(frm, "BT_SwitchPort").Text, F<Button>(frm, "BT_SwitchPortHead").Text));
+        }
+        finally
+        {
+            LanguageSwitch.setLanguageToEnglish();
+            plug.Dispose();
+        }
     }
 }
