@@ -17,16 +17,29 @@ public class PagesTests
     static object Call(object o, string m, params object[] a) => o.GetType().GetMethod(m, F).Invoke(o, a);
     static T Field<T>(object o, string n) => (T)o.GetType().GetField(n, F).GetValue(o);
 
+    // 打开的窗口；别的线程正在打开或关闭窗口时再取一次
+    static Form[] OpenForms()
+    {
+        while (true)
+            try
+            {
+                return Application.OpenForms.Cast<Form>().ToArray();
+            }
+            catch (InvalidOperationException)
+            {
+            }
+    }
+
     // 等消息框出现，取其文字后关闭；没有出现时返回null
     static string TakeMessageBox(int ms)
     {
         for (var end = DateTime.Now.AddMilliseconds(ms); DateTime.Now < end; Thread.Sleep(100))
         {
-            var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+            var box = OpenForms().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
             if (box != null)
             {
                 box.BeginInvoke(new Action(box.Close));
-                for (int i = 0; i < 50 && Application.OpenForms.Cast<Form>().Contains(box); i++) Thread.Sleep(100);
+                for (int i = 0; i < 50 && OpenForms().Contains(box); i++) Thread.Sleep(100);
                 return Field<string>(box, "msgbox_text");
             }
         }
