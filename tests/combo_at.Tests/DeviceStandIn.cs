@@ -26,12 +26,13 @@ sealed class DeviceStandIn : IDisposable
         var ready = new ManualResetEventSlim();
         proc = Process.Start(new ProcessStartInfo("python3", $"\"{Path.Combine(dir, "stubs", "device", "at_device.py")}\" {linkPath}")
             { UseShellExecute = false, RedirectStandardOutput = true });
-        proc.OutputDataReceived += (s, e) =>
+        // 用自己的线程读：线程池可能正忙于程序的动画定时器
+        new Thread(() =>
         {
-            if (e.Data == "READY") ready.Set();
-            else if (e.Data != null && e.Data.StartsWith("RX ")) lock (rx) rx.Add(e.Data.Substring(3));
-        };
-        proc.BeginOutputReadLine();
+            for (string line; (line = proc.StandardOutput.ReadLine()) != null;)
+                if (line == "READY") ready.Set();
+                else if (line.StartsWith("RX ")) lock (rx) rx.Add(line.Substring(3));
+        }) { IsBackground = true }.Start();
         if (!ready.Wait(10000))
             throw new TimeoutException("at_device.py did not print READY");
     }
