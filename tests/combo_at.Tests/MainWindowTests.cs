@@ -83,6 +83,9 @@ public class MainWindowTests
         }) { IsBackground = true }.Start();
         IWebProxy old = WebRequest.DefaultWebProxy;
         WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+        // 程序的界面线程上是WinForms的同步上下文，xunit的测试线程上却是xunit自己的
+        var context = SynchronizationContext.Current;
+        SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
         try
         {
             foreach (var (version, told) in new[] { ("99.0.0", true), ("0.0.1", false) })
@@ -100,6 +103,7 @@ public class MainWindowTests
         }
         finally
         {
+            SynchronizationContext.SetSynchronizationContext(context);
             WebRequest.DefaultWebProxy = old;
             listener.Stop();
         }
