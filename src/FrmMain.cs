@@ -66,6 +66,7 @@ namespace combo_at
                         }
                         catch
                         {
+                            Com_json_load.JsonConfig = string.Empty;//读不到新模组的配置时不再保留旧模组的配置
                         }
                 system_default_load_module_path = value;
                 Console.WriteLine(@"load path :" + system_default_load_module_path);
@@ -229,7 +230,7 @@ namespace combo_at
             try
             {
                 // 初始化更新器
-                Updater.CheckUpdateSimple("http://updates.example/COM-AT-APP/update_c.xml");
+                Updater.CheckUpdateSimple("https://updates.example/COM-AT-APP/update_c.xml");
             }
             catch (System.Exception)
             {
@@ -342,14 +343,12 @@ namespace combo_at
                                 notifyIcon1.ShowBalloonTip(100, @"提示", @"检测到串口:" + i, ToolTipIcon.Info);
                             }
                         }
-                        CB_PortNum.DataSource = null;
-                        CB_PortNum.DataSource = com_uart.AllPorts;
+                        RebindPorts();
                         labelPort.Text = @"串口号:" + CB_PortNum.Text;
                         break;
                     case DBT_DEVICE_REMOVE_COMPLETE:  //0x8004 ： 一个设备或媒体已被remove.  
                                                       //处理：更新串口列表，如果当前串口是选中状态，则断开连接，并弹出弹窗提示
-                        CB_PortNum.DataSource = null;
-                        CB_PortNum.DataSource = com_uart.AllPorts;
+                        RebindPorts();
                         foreach (string i in com_uart.AllPorts)//设备移除后，检查下当前串口是否还存在，如果不存在，提示用户关闭目前选择的串口
                         {
                             if (labelPort.Text.Contains(i))
@@ -358,11 +357,10 @@ namespace combo_at
                                 break;
                             }
                         }
-                        //弹窗提示
-                        if (!uartchange && BT_SwitchPort.Text == "关闭串口")
+                        //弹窗提示：关闭已拔出的串口，按钮文字按当前语言复原
+                        if (!uartchange && BT_SwitchPort.Text == CBB.CBB_Common.LanguageSwitch.ContolLoadLanguage(this, "BT_SwitchPort", "CloseText"))
                         {
-                            BT_SwitchPort.Text = "打开串口";
-                            BT_SwitchPortHead.Text = "打开串口";
+                            frmMainUartPortSwitch();
                             System.Windows.Forms.MessageBox.Show(labelPort.Text + "检测不到");
                         }
                         labelPort.Text = @"串口号:" + CB_PortNum.Text;
@@ -373,6 +371,20 @@ namespace combo_at
             }
             //将windows消息继续传递给本窗体以外的部分
             base.WndProc(ref m);
+        }
+
+        /// <summary>
+        /// 重新绑定串口列表：仍在列表中的所选串口保持选中，绑定过程不触发选择事件（否则会关闭打开的串口另开第一个）
+        /// </summary>
+        private void RebindPorts()
+        {
+            string port = CB_PortNum.Text;
+            CB_PortNum.SelectedIndexChanged -= CB_PortNum_SelectedIndexChanged;
+            CB_PortNum.DataSource = null;
+            CB_PortNum.DataSource = com_uart.AllPorts;
+            if (CB_PortNum.Items.Contains(port))
+                CB_PortNum.SelectedItem = port;
+            CB_PortNum.SelectedIndexChanged += CB_PortNum_SelectedIndexChanged;
         }
         #endregion
 
@@ -405,6 +417,9 @@ namespace combo_at
                     break;
                 case ChildForm_About x:
                     ChildForm = new ChildForm_About();
+                    break;
+                case ChildForm_Terminal x:
+                    ChildForm = new ChildForm_Terminal();
                     break;
                 default:
                     break;
@@ -460,6 +475,9 @@ namespace combo_at
                     break;
                 case ChildForm_About x:
                     ChildForm = new ChildForm_About();
+                    break;
+                case ChildForm_Terminal x:
+                    ChildForm = new ChildForm_Terminal();
                     break;
                 default:
                     break;
@@ -757,7 +775,7 @@ namespace combo_at
                 e.Handled = true;
                 return;
             }
-            if (!((48 <= keyChar) && (keyChar <= 58)))//如果你不是开始在空白处：则进入用户的第一个字符0-9之间的代码且必须是数字
+            if (!((48 <= keyChar) && (keyChar <= 57)))//如果你不是开始在空白处：则进入用户的第一个字符0-9之间的代码且必须是数字
             {
                 if (!((keyChar == 8) && (CB_Bautrate.Text.Length > 0)))//数字后面必须允许按下退格
                 {
@@ -765,7 +783,8 @@ namespace combo_at
                     e.Handled = true;
                 }
             }
-            if ((CB_Bautrate.Text != string.Empty) && (int.Parse(CB_Bautrate.Text) > 5000000) && (keyChar != 8))//输入数和必须小于500万（非退格键）
+            string typed = CB_Bautrate.Text.Remove(CB_Bautrate.SelectionStart, CB_Bautrate.SelectionLength).Insert(CB_Bautrate.SelectionStart, e.KeyChar.ToString());//按下数字后框里的文字
+            if ((48 <= keyChar) && (keyChar <= 57) && (long.Parse(typed) > 5000000))//输入数和必须小于500万（数字键）
             {
                 Console.WriteLine(@"1CB_Bautrate_KeyPress:{0}", keyChar.ToString());
                 e.Handled = true;
@@ -790,7 +809,7 @@ namespace combo_at
         private void CB_Bautrate_DropDownClosed(object sender, EventArgs e)
         {
             //选择选项框的值确认把波特率值传送到窗口
-            labelBautrate.Text = "波特率:" + CB_Bautrate.SelectedItem.ToString();
+            labelBautrate.Text = "波特率:" + CB_Bautrate.Text;
         }
 
         private void CB_Bautrate_TextUpdate(object sender, EventArgs e)

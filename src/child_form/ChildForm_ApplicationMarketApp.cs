@@ -216,7 +216,9 @@ namespace combo_at.child_form
                     using (var stream = ossObject.Content)//把虚拟云ODD上面的对象复制到对象的位置流
                     {
                         byte[] buffer = new byte[stream.Length];
-                        stream.Read(buffer, 0, buffer.Length);
+                        for (int totalReadLength = 0, actualLen; totalReadLength < buffer.Length; totalReadLength += actualLen)   //循环分段读取
+                            if ((actualLen = stream.Read(buffer, totalReadLength, buffer.Length - totalReadLength)) == 0)
+                                throw new EndOfStreamException();   //连接在收完之前断开
                         stream.Seek(0, SeekOrigin.Begin);//把文件的指针放在开始
                         return buffer;
                     }
@@ -253,6 +255,8 @@ namespace combo_at.child_form
                         while (totalReadLength < stream.Length)   //循环分段读取
                         {
                             actualLen = stream.Read(buffer, totalReadLength, buffer.Length - totalReadLength);
+                            if (actualLen == 0)   //连接在收完之前断开
+                                throw new EndOfStreamException();
                             totalReadLength += actualLen;
                         }
 
@@ -350,7 +354,7 @@ namespace combo_at.child_form
             };
             var signedUrl1 = ossClient.GeneratePresignedUri(generatePresignedUriRequest);
 
-            return signedUrl1.AbsolutePath;
+            return signedUrl1.AbsoluteUri;
         }
 
         public ChildForm_ApplicationMarketApp()
@@ -402,6 +406,7 @@ namespace combo_at.child_form
             foreach (Control item2 in labelList)
             {
                 this.LayoutPanel1.Controls.Remove(item2);
+                item2.Dispose();
             }
 
 
@@ -424,6 +429,7 @@ namespace combo_at.child_form
             foreach (Control item2 in labelList)
             {
                 this.LayoutPanel2.Controls.Remove(item2);
+                item2.Dispose();
             }
             if (OssCBB.DownLoadObjectByUri(signedUrl1, PathFileName1) != 0)
                 return;
@@ -976,7 +982,7 @@ namespace combo_at.child_form
             //保存图标
             Image bmap = Icon.ExtractAssociatedIcon(exe_path_Save).ToBitmap();  //读取其中的图标
             string tag_name = Path.GetFileName(exe_path_Save);
-            tag_name = tag_name.Substring(0, tag_name.LastIndexOf("."));
+            tag_name = Path.GetFileNameWithoutExtension(tag_name);
 
             //保存提取出的图标
             try
@@ -997,7 +1003,7 @@ namespace combo_at.child_form
             Console.WriteLine("tag:{0}", list_firms_str);
             com_iniHelper.Write(list_firms_str, "name", name, FrmMain.System_firms_config_path);
             com_iniHelper.Write(list_firms_str, "icon_path", icon_path, FrmMain.System_firms_config_path);
-            com_iniHelper.Write(list_firms_str, "url_path", exe_path, FrmMain.System_firms_config_path);
+            com_iniHelper.Write(list_firms_str, "exec_path", exe_path, FrmMain.System_firms_config_path);
 
         }
 

@@ -54,7 +54,7 @@ namespace combo_at.common_class
 
             // The sides are straight lines and there are no bottom arcs, so closing the figure
             // leaves the two lower corners square.
-            gp.AddLine(new PointF(x, y + height), new PointF(x, y - radius));
+            gp.AddLine(new PointF(x, y + height), new PointF(x, y + radius));
 
             gp.AddArc(x, y, radius, radius, 180, 90);
             gp.AddArc(width - radius, y, radius, radius, 270, 90);
@@ -97,7 +97,8 @@ namespace combo_at.common_class
                     var p = new PointF[] { point1, point2, point3 };
                     g.FillPolygon(brush, p);
                     // Height - 1 keeps the anti-aliased bottom edge inside the rectangle.
-                    g.FillPath(brush, DrawRoundRect(rectangle.X, rectangle.Y, rectangle.Width - bias, rectangle.Height - 1, _radius));
+                    using (GraphicsPath path = DrawRoundRect(rectangle.X, rectangle.Y, rectangle.Width - bias, rectangle.Height - 1, _radius))
+                        g.FillPath(brush, path);
 
                 }
                 //箭头在左边
@@ -112,21 +113,26 @@ namespace combo_at.common_class
 
                     var p = new PointF[] { point1, point2, point3 };
                     g.FillPolygon(brush, p);
-                    g.FillPath(brush, DrawRoundRect(rectangle.X + bias, rectangle.Y, rectangle.Width - bias, rectangle.Height - 1, _radius));
+                    // DrawRoundRect takes the right edge, so the body runs to the button's right side.
+                    using (GraphicsPath path = DrawRoundRect(rectangle.X + bias, rectangle.Y, rectangle.Width, rectangle.Height - 1, _radius))
+                        g.FillPath(brush, path);
                 }
                 //没有箭头四角圆角
                 else if (orientation == 2)
                 {
-                    g.FillPath(brush, DrawRoundRect(rectangle.X, rectangle.Y, rectangle.Width - bias, rectangle.Height - 1, _radius));
+                    using (GraphicsPath path = DrawRoundRect(rectangle.X, rectangle.Y, rectangle.Width - bias, rectangle.Height - 1, _radius))
+                        g.FillPath(brush, path);
                 }
                 //没有箭头上圆角下直角
                 else if (orientation == 3)
                 {
-                    g.FillPath(brush, DrawRoundRectTop(rectangle.X, rectangle.Y, rectangle.Width - bias, rectangle.Height - 1, _radius));
+                    using (GraphicsPath path = DrawRoundRectTop(rectangle.X, rectangle.Y, rectangle.Width - bias, rectangle.Height - 1, _radius))
+                        g.FillPath(brush, path);
                 }
                 
 
             }
+            brush.Dispose();
 
 
         }

@@ -33,7 +33,7 @@ namespace combo_at.common_class
                         string[] row1 = new string[column];
                         for (int c = 0; c < column; c++)
                         {
-                            ICell cell = row.GetCell(c);
+                            ICell cell = row?.GetCell(c);//空行没有行对象，其单元格都算空
                             row1[c] = cell == null ? string.Empty : cell.ToString();
                         }
                         list.Add(row1);

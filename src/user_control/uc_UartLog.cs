@@ -49,6 +49,8 @@ namespace combo_at.user_control
         {
             InitializeComponent();
             combo_at.common_class.com_uart.Uart_cb_handler += new common_class.UartTRXDataEventHandler(Display_TXR_Data);
+            //释放后不再接收串口数据：已释放的控件无法BeginInvoke，接收线程会因异常退出程序
+            Disposed += (s, e) => combo_at.common_class.com_uart.Uart_cb_handler -= Display_TXR_Data;
         }
        
        /// <summary>
@@ -94,7 +96,7 @@ namespace combo_at.user_control
                 // trailing newline, even when empty. For example, "OK" becomes "[time] recv:OK"
                 // plus a newline.
                 string str = System.Text.Encoding.UTF8.GetString(msg.ByteData).Replace("\r\n", Environment.NewLine);
-                if (!str.Contains(Environment.NewLine))
+                if (!str.EndsWith(Environment.NewLine))
                     str += Environment.NewLine; 
                 str = TimeShow + "recv:" + str ;
                 richTextBox1.AppendText(str);
@@ -104,7 +106,7 @@ namespace combo_at.user_control
             {//发送
                 string str = System.Text.Encoding.UTF8.GetString(msg.ByteData).Replace("\r\n", Environment.NewLine);
                 // Unlike the receive branch, an empty payload gets no newline appended.
-                if (!str.Contains(Environment.NewLine) && str != string.Empty)
+                if (!str.EndsWith(Environment.NewLine) && str != string.Empty)
                     str += Environment.NewLine;
                 str = TimeShow + "send:" + str;
                 richTextBox1.AppendText(str);
@@ -113,7 +115,7 @@ namespace combo_at.user_control
             }else if(Uart_evt == common_class.EM_UartEvt.NOTE_EVT )
             {//noted 注释
                 string str = System.Text.Encoding.UTF8.GetString(msg.ByteData).Replace("\r\n", Environment.NewLine);
-                if (!str.Contains(Environment.NewLine) && str != string.Empty)
+                if (!str.EndsWith(Environment.NewLine) && str != string.Empty)
                     str += Environment.NewLine;
                 str = TimeShow + "注释:" + str;
                 richTextBox1.AppendText(str);
@@ -268,7 +270,9 @@ namespace combo_at.user_control
                     return ;
                 }
                 // The interval is captured once, so editing the box has no effect until the sender
-                // is restarted. The empty catch also absorbs the abort from unchecking.
+                // is restarted. The empty catch also absorbs the abort from unchecking, and the
+                // failed Invoke once the log is disposed. A background thread does not keep the
+                // program running after its windows close.
                 ScheduledTransmission = new Thread(delegate ()
                 {
                     try
@@ -278,7 +282,8 @@ namespace combo_at.user_control
                             // Sleeping first means the first send happens one interval after
                             // enabling.
                             Thread.Sleep(time);
-                            common_class.com_uart.Comm_DataSend(TxtSend.Text + EnterAdd);
+                            // 在界面线程上读取发送框和菜单的状态
+                            common_class.com_uart.Comm_DataSend((string)Invoke(new Func<string>(() => TxtSend.Text + EnterAdd)));
 
 
                         }
@@ -286,7 +291,7 @@ namespace combo_at.user_control
                     catch (Exception)
                     {
                     }
-                });
+                }) { IsBackground = true };
                 ScheduledTransmission.Start();
             }catch(Exception)
             {

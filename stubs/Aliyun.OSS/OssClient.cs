@@ -3,7 +3,8 @@
 // variable OSS_STUB_ROOT, read on each call. A bucket is the folder <root>/<bucket>, a key a file under it,
 // a key ending in "/" a folder (a folder object); a URL, signed or not, maps to <root>/<host>/<path>.
 // A missing bucket or key throws, as the storage answers; an ETag is the MD5 of the content.
-// Object metadata is accepted but not kept.
+// Object metadata is accepted but not kept. An object's content is read as from the network, at most
+// 4096 bytes a Read; a listing gives at most MaxKeys (100 by default) entries a page.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -98,7 +99,12 @@ namespace Aliyun.OSS
         public OssObject GetObject(string bucketName, string key)
         {
             byte[] data = LocalStore.Read(bucketName, key);
-            return new OssObject { Content = new MemoryStream(data), ContentLength = data.Length };
+            return new OssObject { Content = new NetworkContent(data), ContentLength = data.Length };
+        }
+
+        public ObjectMetadata GetObjectMetadata(string bucketName, string key)
+        {
+            return new ObjectMetadata { ContentLength = LocalStore.Read(bucketName, key).Length };
         }
 
         //不存在的key删除时不报错；文件夹对象只在其为空时删除
@@ -116,7 +122,8 @@ namespace Aliyun.OSS
             PutObject(request.DestinationBucketName, request.DestinationKey, new MemoryStream(LocalStore.Read(request.SourceBucketName, request.SourceKey)));
         }
 
-        //按key字典序列出；Delimiter把更深层的key归并到CommonPrefixes
+        //按key字典序列出；Delimiter把更深层的key归并到CommonPrefixes；每页最多MaxKeys项（对象和公共前缀合计），
+        //截断时NextMarker为本页最后一项，下一页从其后开始（作为Marker的公共前缀下的key不再列出）
         public ObjectListing ListObjects(ListObjectsRequest request)
         {
             string bucket = LocalStore.Bucket(request.BucketName);
@@ -124,15 +131,24 @@ namespace Aliyun.OSS
             var listing = new ObjectListing();
             var keys = Directory.EnumerateFileSystemEntries(bucket, "*", SearchOption.AllDirectories)
                 .Select(e => e.Substring(bucket.Length + 1).Replace('\\', '/') + (Directory.Exists(e) ? "/" : ""))
-                .Where(k => k.StartsWith(prefix, StringComparison.Ordinal) && (request.Marker == null || string.CompareOrdinal(k, request.Marker) > 0))
+                .Where(k => k.StartsWith(prefix, StringComparison.Ordinal))
                 .OrderBy(k => k, StringComparer.Ordinal);
             foreach (string key in keys)
             {
                 int i = string.IsNullOrEmpty(request.Delimiter) ? -1 : key.IndexOf(request.Delimiter, prefix.Length, StringComparison.Ordinal);
+                string entry = i < 0 ? key : key.Substring(0, i + request.Delimiter.Length);
+                if ((request.Marker != null && string.CompareOrdinal(entry, request.Marker) <= 0) || listing.CommonPrefixes.Contains(entry))
+                    continue;
+                if (listing.ObjectSummaries.Count + listing.CommonPrefixes.Count == (request.MaxKeys ?? 100))
+                {
+                    listing.IsTruncated = true;
+                    break;
+                }
                 if (i < 0)
                     listing.ObjectSummaries.Add(new OssObjectSummary { Key = key });
-                else if (!listing.CommonPrefixes.Contains(key.Substring(0, i + request.Delimiter.Length)))
-                    listing.CommonPrefixes.Add(key.Substring(0, i + request.Delimiter.Length));
+                else
+                    listing.CommonPrefixes.Add(entry);
+                listing.NextMarker = entry;
             }
             return listing;
         }
@@ -153,6 +169,17 @@ namespace Aliyun.OSS
             Directory.CreateDirectory(Path.GetDirectoryName(path));
             using (var file = new FileStream(path, FileMode.Append))
                 request.Content.CopyTo(file);
+        }
+
+        //对象内容：像网络流那样每次Read最多给4096字节
+        class NetworkContent : MemoryStream
+        {
+            public NetworkContent(byte[] data) : base(data, false) { }
+
+            public override int Read(byte[] buffer, int offset, int count)
+            {
+                return base.Read(buffer, offset, Math.Min(count, 4096));
+            }
         }
     }
 }

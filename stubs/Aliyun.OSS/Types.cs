@@ -27,6 +27,7 @@ namespace Aliyun.OSS
     {
         readonly Dictionary<string, object> headers = new Dictionary<string, object>();
         public string ContentType { get; set; }
+        public long ContentLength { get; set; }
         public void AddHeader(string key, object value) { headers[key] = value; }
     }
 
@@ -74,6 +75,7 @@ namespace Aliyun.OSS.Model
         public string Prefix { get; set; }
         public string Delimiter { get; set; }
         public string Marker { get; set; }
+        public int? MaxKeys { get; set; }
     }
 
     public class OssObjectSummary
@@ -85,6 +87,8 @@ namespace Aliyun.OSS.Model
     {
         public List<OssObjectSummary> ObjectSummaries { get; } = new List<OssObjectSummary>();
         public List<string> CommonPrefixes { get; } = new List<string>();
+        public bool IsTruncated { get; internal set; }
+        public string NextMarker { get; internal set; }
     }
 
     public class AppendObjectRequest

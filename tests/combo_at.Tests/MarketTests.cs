@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Text;
 using System.Windows.Forms;
 using Aliyun.OSS.Model;
 using combo_at.CBB.CBB_Common;
@@ -103,7 +102,8 @@ public class MarketTests : IDisposable
     {
         Storage("f/");
         Directory.CreateDirectory(Path.Combine(temp, "test-bucket.example"));
-        byte[] data = Encoding.UTF8.GetBytes("fw");
+        // 大于存储一次交出的4096字节
+        byte[] data = Enumerable.Range(0, 10000).Select(i => (byte)(i % 251)).ToArray();
         string file = Path.Combine(temp, "up.txt");
         File.WriteAllBytes(file, data);
         using (var form = new ChildForm_ApplicationMarketApp())
@@ -111,12 +111,15 @@ public class MarketTests : IDisposable
             form.AliyunOss();
             form.CreateBucket("b2");
             Assert.Equal(new[] { "amps", "b2", "test-bucket.example" }, form.GetAllBucket().OrderBy(s => s));
-            Assert.Equal("8F51EF3B9040A527832BEBBA66E286AC", form.PutObject("b2", "x/fw.bin", data));
+            Assert.Equal("BBF1C77538F97CEEB1E03126EDAA3594", form.PutObject("b2", "x/fw.bin", data));
             form.CopyObject("b2", "x/fw.bin", "amps", "fw.bin");
             Assert.Equal(data, form.DownLoadObject("amps", "fw.bin"));
             form.PutObjectByUri("a/up.txt", file);
             Assert.Equal(data, File.ReadAllBytes(Path.Combine(temp, "test-bucket.example/TEST/a/up.txt")));
             Assert.Equal(data, form.DownLoadObjectByUri(new Uri(form.GetUploadFileOssUrl("amps", "fw.bin")[1]), Path.Combine(temp, "d")));
+            var delete = new Uri(form.GetDeleteFileOssUrl("amps", "fw.bin"));
+            Assert.Equal(("amps", "/fw.bin"), (delete.Host, delete.AbsolutePath));
+            Assert.Contains("&Signature=", delete.Query);
             Assert.ThrowsAny<Exception>(() => form.DeleteBucket("b2"));
             form.DeleteObject("b2", "x/fw.bin");
             form.DeleteObject("b2", "x/");
@@ -140,12 +143,14 @@ public class MarketTests : IDisposable
     }
 
     [Fact]
-    public void Folder_download_takes_files_after_the_marker_and_walks_subfolders()
+    public void Folder_download_takes_every_file_past_one_listing_page_and_walks_subfolders()
     {
-        Storage("d/a.txt", "d/-old.txt", "d/sub/b.txt", "d/sub/empty/");
+        // 一页最多列出100项
+        var files = Enumerable.Range(0, 105).Select(i => $"f{i:D3}.txt").Concat(new[] { "-old.txt" }).ToArray();
+        Storage(files.Select(f => "d/" + f).Concat(new[] { "d/sub/b.txt", "d/sub/empty/" }).ToArray());
         string local = Path.Combine(temp, "local");
         OssCBB.DownLoadFileFolder(local, "d/");
-        Assert.Equal(new[] { "a.txt" }, Directory.GetFiles(local).Select(Path.GetFileName));
+        Assert.Equal(files.OrderBy(f => f, StringComparer.Ordinal), Directory.GetFiles(local).Select(Path.GetFileName).OrderBy(f => f, StringComparer.Ordinal));
         Assert.Equal("d/sub/b.txt", File.ReadAllText(Path.Combine(local, "sub", "b.txt")));
         Assert.True(Directory.Exists(Path.Combine(local, "sub", "empty")));
     }
@@ -160,6 +165,7 @@ public class MarketTests : IDisposable
         Assert.ThrowsAny<Exception>(() => OssCBB.DownLoadFile(Path.Combine(temp, "n"), "p/none.bin"));
         Directory.Delete(Path.Combine(temp, "amps"), true);
         Assert.Null(OssCBB.GetOSS_FileFolderList("p/"));
+        OssCBB.DownLoadFileFolder(Path.Combine(temp, "local"), "p/");
         Assert.Equal(-1, OssCBB.DownLoadObjectByUri(new Uri("https://amps/p/z.txt"), Path.Combine(temp, "n")));
     }
 }

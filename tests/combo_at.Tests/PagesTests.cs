@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using combo_at;
+using combo_at.CBB.CBB_Common;
 using combo_at.child_form;
 using combo_at.common_class;
 using combo_at.user_control;
@@ -61,8 +62,15 @@ public class PagesTests
         Assert.IsType<ChildForm_ToolApp>(Open(main, "BtTool_Click"));
         var terminal = Open(main, "BtTerminal_Click");
         Assert.IsType<ChildForm_Terminal>(terminal);
-        // 未显示的终端页不再接收串口数据，免得后台线程写它的日志框
-        com_uart.Uart_cb_handler -= terminal.Controls.OfType<uc_UartLog>().Single().Display_TXR_Data;
+        // 切换语言时终端页重新打开；关闭的终端页不再接收串口数据
+        var log = terminal.Controls.OfType<uc_UartLog>().Single();
+        string language = LanguageSwitch.DefaultLanguage;
+        Call(main, "LanguageButton_Click", null, EventArgs.Empty);
+        LanguageSwitch.DefaultLanguage = language;
+        Assert.IsType<ChildForm_Terminal>(Field<Panel>(main, "panelContent").Controls.OfType<Form>().Last());
+        Assert.True(terminal.IsDisposed);
+        var receivers = (Delegate)typeof(com_uart).GetField("Uart_cb_handler", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        Assert.DoesNotContain(log, receivers.GetInvocationList().Select(d => d.Target));
         var about = Open(main, "BtAbout_Click");
         Assert.Equal("combo_at", Field<Label>(about, "labelName").Text);
         Assert.EndsWith("1.0.0", Field<Label>(about, "labelVersion").Text);

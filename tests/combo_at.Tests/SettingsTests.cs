@@ -11,6 +11,7 @@ using combo_at.child_form;
 using combo_at.common_class;
 using combo_at.common_class.com_json;
 using combo_at.user_control;
+using NPOI.XSSF.UserModel;
 using Xunit;
 
 public class SettingsTests
@@ -131,6 +132,20 @@ public class SettingsTests
         Assert.Equal("2", com_iniHelper.Read("A", "k", path));
         Assert.Equal("", com_iniHelper.Read("A", "j", path));
         Directory.Delete(dir, true);
+    }
+
+    [Fact]
+    public void ExcelRowsAreReadWithEmptyTextForAnEmptyRowAndCell()
+    {
+        string path = Path.Combine(Path.GetTempPath(), "rows_" + Guid.NewGuid().ToString("N") + ".xlsx");
+        var book = new XSSFWorkbook();
+        var sheet = book.CreateSheet("S");
+        sheet.CreateRow(0).CreateCell(0).SetCellValue("name");
+        sheet.CreateRow(2).CreateCell(1).SetCellValue("XA-01");
+        using (var fs = File.Create(path)) book.Write(fs);
+        var rows = com_excelHelper.excel_read_row(path, "S", 2);
+        File.Delete(path);
+        Assert.Equal(new[] { new[] { "name", "" }, new[] { "", "" }, new[] { "", "XA-01" } }, rows);
     }
 
     [Fact]

@@ -156,9 +156,20 @@ public class UartTests : IDisposable
     public void Baud_box_takes_only_digits_up_to_5000000_and_Enter_applies()
     {
         var cb = F<ComboBox>(frm, "CB_Bautrate");
+        // 框里是不在列表中的波特率时打开又收起下拉框而没有选择：显示这个波特率
+        com_uart.Bautrate = 250000;
+        using (var other = new FrmMain())
+        {
+            Call(other, "bottom_panel_init");
+            var custom = F<ComboBox>(other, "CB_Bautrate");
+            Assert.Null(custom.SelectedItem);
+            Call(other, "CB_Bautrate_DropDownClosed", custom, EventArgs.Empty);
+            Assert.Equal("波特率:250000", F<Label>(other, "labelBautrate").Text);
+        }
         bool Refused(string text, char key)
         {
             cb.Text = text;
+            cb.SelectionStart = text.Length;
             var e = new KeyPressEventArgs(key);
             Call(frm, "CB_Bautrate_KeyPress", cb, e);
             return e.Handled;
@@ -193,6 +204,8 @@ public class UartTests : IDisposable
         F<ToolStripTextBox>(uc, "toolStripTextBox1").Text = "100";
         item.Checked = true;
         Click(uc, "ms次ToolStripMenuItem_Click");
+        // 后台线程：关闭窗口后不让程序继续运行
+        Assert.True(F<Thread>(uc, "ScheduledTransmission").IsBackground);
         Assert.True(Pump(() => dev.Received.Count >= 3));
         item.Checked = false;
         Click(uc, "ms次ToolStripMenuItem_Click");
@@ -239,9 +252,13 @@ public class UartTests : IDisposable
         var plug = new DeviceStandIn(plugged);
         try
         {
+            Open();
             DeviceChange(FrmMain.DBT_DEVICEARRIVAL);
             Assert.Contains(plugged, ports.Items.Cast<string>());
-            Assert.Equal("串口号:" + ports.Text, F<Label>(frm, "labelPort").Text);
+            // 打开的串口仍打开且仍被选中
+            Assert.Equal((true, Port, Port), (com_uart.UartIsOpen, com_uart.Sercom.PortName, ports.Text));
+            Assert.Equal("串口号:" + Port, F<Label>(frm, "labelPort").Text);
+            frm.frmMainUartPortSwitch();
             LanguageSwitch.setLanguageToChinese();
             LanguageSwitch.LoadLanguage(frm);
             Open(plugged);

@@ -35,7 +35,8 @@ namespace combo_at.CBB.CBB_Common
 
                 XmlDocument xdoc = new XmlDocument();
 
-                xdoc.Load(reader);
+                using (reader)//文件解析失败时也关闭
+                    xdoc.Load(reader);
 
                 // Matches Form elements whose child element Name equals frmName. Each Control's
                 // name and text are read from attributes, not child elements.
@@ -93,7 +94,8 @@ namespace combo_at.CBB.CBB_Common
 
                 XmlDocument xdoc = new XmlDocument();
 
-                xdoc.Load(reader);
+                using (reader)//文件解析失败时也关闭
+                    xdoc.Load(reader);
 
                 foreach (XmlNode xmlSedControl in xdoc.DocumentElement.SelectNodes("Form[Name='" + frmName + "']/Controls/Control"))
                 {
@@ -138,7 +140,8 @@ namespace combo_at.CBB.CBB_Common
                 }
                 reader = new XmlTextReader("Languages/" + lang + ".xml") { XmlResolver = null };
                 XmlDocument xdoc = new XmlDocument();
-                xdoc.Load(reader);
+                using (reader)//文件解析失败时也关闭
+                    xdoc.Load(reader);
                 XmlNode xmlSedControl =xdoc.DocumentElement.SelectSingleNode("Form[Name='" + frmName + "']/Controls/Control[@name='" + ControlName + "']");
                 // The document is already in memory, so the reader can be closed before the node
                 // is used.

@@ -60,7 +60,7 @@ namespace combo_at.CBB.CBB_Common
                 // instead of being listed one by one.
                 _init_listObjectsRequest.Delimiter = "/";
                 _init_listObjectsRequest.Prefix = FileFolderPrefix;
-                var objectListing = ossClient.ListObjects(_init_listObjectsRequest);
+                var objectListing = ListAllObjects(_init_listObjectsRequest);
                 var result = new List<string>();
                 //得到所有的文件夹
                 foreach (var commonPrefix in objectListing.CommonPrefixes)
@@ -107,6 +107,8 @@ namespace combo_at.CBB.CBB_Common
                         while (lenth < requestStream.Length)
                         {
                             readLeng = requestStream.Read(buf, lenth, buf.Length - lenth);
+                            if (readLeng == 0)//连接在收完之前断开
+                                throw new EndOfStreamException();
                             lenth = lenth + readLeng;
                         }
 
@@ -146,13 +148,11 @@ namespace combo_at.CBB.CBB_Common
                 string OSS_FileName = filePath + FileName + ".txt";
                 ObjectMetadata objectMetadata1 = new ObjectMetadata();
                 // The current object length is the offset where the append must start. If the log
-                // object does not exist, GetObject throws, and the catch returns false.
-                long position = (ossClient.GetObject(bucketName, OSS_FileName)).ContentLength;
+                // object does not exist, GetObjectMetadata throws, and the catch returns false.
+                long position = ossClient.GetObjectMetadata(bucketName, OSS_FileName).ContentLength;
 
                 objectMetadata1.ContentType = "text/plain; charset=utf-8";
-                // The text is encoded with the machine's default code page, even though the
-                // metadata declares utf-8.
-                var inStream = new ByteArrayInputStream(Encoding.Default.GetBytes(content));
+                var inStream = new ByteArrayInputStream(Encoding.UTF8.GetBytes(content));
                 var result = new AppendObjectRequest(bucketName, OSS_FileName)
                 {
                     Position = position,
@@ -200,6 +200,8 @@ namespace combo_at.CBB.CBB_Common
                 Directory.CreateDirectory(LocalPath);
             }
             ObjectListing list = GetOSS_FileFolder(RemotePath);
+            if (list == null)//bucket不存在或列出失败（已输出原因）
+                return;
 
             foreach (var item in list.ObjectSummaries)
             {
@@ -249,17 +251,31 @@ namespace combo_at.CBB.CBB_Common
                 var _init_listObjectsRequest = new ListObjectsRequest(bucketName);
                 _init_listObjectsRequest.Delimiter = "/";
                 _init_listObjectsRequest.Prefix = FileFolderPrefix;
-                // Marker makes the listing start after the key FileFolderPrefix + "/", so only
-                // keys that sort after it are returned.
-                _init_listObjectsRequest.Marker = FileFolderPrefix + "/";
+                // Marker makes the listing start after the folder's own key (the prefix with one
+                // trailing "/"), so only keys that sort after it are returned.
+                _init_listObjectsRequest.Marker = FileFolderPrefix.TrimEnd('/') + "/";
                 //得到所有的文件夹
-                return ossClient.ListObjects(_init_listObjectsRequest);
+                return ListAllObjects(_init_listObjectsRequest);
             }
             catch (Exception ex)
             {
                 Console.WriteLine(string.Format("List objects failed. {0}", ex.Message));
                 return null;
             }
+        }
+
+        //一次列出最多MaxKeys个（默认100）；列表被截断时从NextMarker接着列出，合并为一个列表
+        static ObjectListing ListAllObjects(ListObjectsRequest request)
+        {
+            var listing = OssClient.ListObjects(request);
+            for (var page = listing; page.IsTruncated; )
+            {
+                request.Marker = page.NextMarker;
+                page = OssClient.ListObjects(request);
+                listing.ObjectSummaries.AddRange(page.ObjectSummaries);
+                listing.CommonPrefixes.AddRange(page.CommonPrefixes);
+            }
+            return listing;
         }
     }
 }
