@@ -35,7 +35,7 @@ namespace combo_at.CBB.CBB_Common
 
                 XmlDocument xdoc = new XmlDocument();
 
-                using (reader)//文件解析失败时也关闭
+                using (reader)//读完即关闭，解析失败时也关闭
                     xdoc.Load(reader);
 
                 // Matches Form elements whose child element Name equals frmName. Each Control's
@@ -56,8 +56,6 @@ namespace combo_at.CBB.CBB_Common
                     }
                     catch { }
                 }
-
-                reader.Close();
 
                 return htbTempValues;
             }
@@ -94,7 +92,7 @@ namespace combo_at.CBB.CBB_Common
 
                 XmlDocument xdoc = new XmlDocument();
 
-                using (reader)//文件解析失败时也关闭
+                using (reader)//读完即关闭，解析失败时也关闭
                     xdoc.Load(reader);
 
                 foreach (XmlNode xmlSedControl in xdoc.DocumentElement.SelectNodes("Form[Name='" + frmName + "']/Controls/Control"))
@@ -114,8 +112,6 @@ namespace combo_at.CBB.CBB_Common
                     }
                     catch { }
                 }
-
-                reader.Close();
 
                 return htbTempValues;
             }
@@ -140,12 +136,9 @@ namespace combo_at.CBB.CBB_Common
                 }
                 reader = new XmlTextReader("Languages/" + lang + ".xml") { XmlResolver = null };
                 XmlDocument xdoc = new XmlDocument();
-                using (reader)//文件解析失败时也关闭
+                using (reader)//读完即关闭，解析失败时也关闭
                     xdoc.Load(reader);
                 XmlNode xmlSedControl =xdoc.DocumentElement.SelectSingleNode("Form[Name='" + frmName + "']/Controls/Control[@name='" + ControlName + "']");
-                // The document is already in memory, so the reader can be closed before the node
-                // is used.
-                reader.Close();
                 if(xmlSedControl!=null)
                 {
                     XmlNode ControlNameText = xmlSedControl.SelectSingleNode("@"+ControlText);
