@@ -126,9 +126,7 @@ namespace combo_at.CBB.CBB_Common
         {
             try
             {     
-                Hashtable htbTempValues = new Hashtable();
                 XmlReader reader = null;
-                string result;
                 FileInfo fi = new FileInfo("Languages/" + lang + ".xml");
                 if (!fi.Exists)
                 {
@@ -144,8 +142,7 @@ namespace combo_at.CBB.CBB_Common
                     XmlNode ControlNameText = xmlSedControl.SelectSingleNode("@"+ControlText);
                     // If the control lacks the requested attribute, this throws, and the outer
                     // catch returns null.
-                    result = ControlNameText.InnerText;
-                    return result;
+                    return ControlNameText.InnerText;
                 }
                 else
                 {
@@ -196,9 +193,7 @@ namespace combo_at.CBB.CBB_Common
         public static void LoadLanguage(Control form)
         {
             Console.WriteLine("DefaultLanguage:{0}", DefaultLanguage); 
-            Hashtable htbTempValues = new Hashtable();
-
-            htbTempValues = ReadXMLText(form.Name, DefaultLanguage);
+            Hashtable htbTempValues = ReadXMLText(form.Name, DefaultLanguage);
 
             if (htbTempValues == null) return;
 
@@ -214,9 +209,7 @@ namespace combo_at.CBB.CBB_Common
         public static void LoadLanguage(Control form ,string TargetText)
         {
             Console.WriteLine("DefaultLanguage:{0}", DefaultLanguage); 
-            Hashtable htbTempValues = new Hashtable();
-
-            htbTempValues = ReadXMLTargetText(form.Name, DefaultLanguage , TargetText);
+            Hashtable htbTempValues = ReadXMLTargetText(form.Name, DefaultLanguage , TargetText);
 
             if (htbTempValues == null) return;
             // Unlike the other overload, this one never changes the form's own caption.
