@@ -53,21 +53,21 @@ namespace combo_at.CBB.CBB_Common
                     Console.WriteLine("bucketName不存在");
                     // Null means the bucket is missing. The catch below also returns null when the
                     // listing fails.
-                    return null; ;
+                    return null;
                 }
-                var _init_listObjectsRequest = new ListObjectsRequest(bucketName);
+                var listObjectsRequest = new ListObjectsRequest(bucketName);
                 // With "/" as the delimiter, keys in deeper levels are grouped into CommonPrefixes
                 // instead of being listed one by one.
-                _init_listObjectsRequest.Delimiter = "/";
-                _init_listObjectsRequest.Prefix = FileFolderPrefix;
-                var objectListing = ListAllObjects(_init_listObjectsRequest);
+                listObjectsRequest.Delimiter = "/";
+                listObjectsRequest.Prefix = FileFolderPrefix;
+                var objectListing = ListAllObjects(listObjectsRequest);
                 var result = new List<string>();
                 //得到所有的文件夹
                 foreach (var commonPrefix in objectListing.CommonPrefixes)
                 {
                     // Strips everything up to and including the requested prefix. For example,
                     // prefix "a/b/" and common prefix "a/b/c/" give "c/".
-                    string tag = commonPrefix.Substring(commonPrefix.IndexOf(_init_listObjectsRequest.Prefix) + _init_listObjectsRequest.Prefix.Length);
+                    string tag = commonPrefix.Substring(commonPrefix.IndexOf(listObjectsRequest.Prefix) + listObjectsRequest.Prefix.Length);
                     // Drops the trailing delimiter, so "c/" becomes "c". Each common prefix ends
                     // with "/" because Delimiter is "/".
                     tag = tag.Substring(0, tag.Length - 1);
@@ -146,21 +146,21 @@ namespace combo_at.CBB.CBB_Common
                 }
                 //获取日志文件的大小
                 string OSS_FileName = filePath + FileName + ".txt";
-                ObjectMetadata objectMetadata1 = new ObjectMetadata();
+                ObjectMetadata objectMetadata = new ObjectMetadata();
                 // The current object length is the offset where the append must start. If the log
                 // object does not exist, GetObjectMetadata throws, and the catch returns false.
                 long position = ossClient.GetObjectMetadata(bucketName, OSS_FileName).ContentLength;
 
-                objectMetadata1.ContentType = "text/plain; charset=utf-8";
+                objectMetadata.ContentType = "text/plain; charset=utf-8";
                 var inStream = new ByteArrayInputStream(Encoding.UTF8.GetBytes(content));
-                var result = new AppendObjectRequest(bucketName, OSS_FileName)
+                var request = new AppendObjectRequest(bucketName, OSS_FileName)
                 {
                     Position = position,
-                    ObjectMetadata = objectMetadata1,
+                    ObjectMetadata = objectMetadata,
                     Content = inStream
                 };
 
-                ossClient.AppendObject(result);
+                ossClient.AppendObject(request);
                 return true;
             }
             catch (Exception ex)
@@ -228,12 +228,12 @@ namespace combo_at.CBB.CBB_Common
             {
                 // Takes the last path segment as the local folder name. For example, "a/b/c/"
                 // becomes "a/b/c" and then "c".
-                string var = item.Substring(0, item.Length - 1);
-                var = var.Substring(var.LastIndexOf("/") + 1, var.Length - var.LastIndexOf("/") - 1);
-                Console.WriteLine("var:" + var);
+                string folderName = item.Substring(0, item.Length - 1);
+                folderName = folderName.Substring(folderName.LastIndexOf("/") + 1, folderName.Length - folderName.LastIndexOf("/") - 1);
+                Console.WriteLine("var:" + folderName);
                 // Recurses with the full common prefix, which still ends in "/", so the
                 // subfolder's own contents are listed.
-                DownLoadFileFolder(LocalPath + "/" + var, item);
+                DownLoadFileFolder(LocalPath + "/" + folderName, item);
             }
         }
         public static ObjectListing GetOSS_FileFolder(string FileFolderPrefix)
@@ -246,16 +246,16 @@ namespace combo_at.CBB.CBB_Common
                 if (!ossClient.DoesBucketExist(bucketName))
                 {
                     Console.WriteLine("bucketName不存在");
-                    return null; ;
+                    return null;
                 }
-                var _init_listObjectsRequest = new ListObjectsRequest(bucketName);
-                _init_listObjectsRequest.Delimiter = "/";
-                _init_listObjectsRequest.Prefix = FileFolderPrefix;
+                var listObjectsRequest = new ListObjectsRequest(bucketName);
+                listObjectsRequest.Delimiter = "/";
+                listObjectsRequest.Prefix = FileFolderPrefix;
                 // Marker makes the listing start after the folder's own key (the prefix with one
                 // trailing "/"), so only keys that sort after it are returned.
-                _init_listObjectsRequest.Marker = FileFolderPrefix.TrimEnd('/') + "/";
+                listObjectsRequest.Marker = FileFolderPrefix.TrimEnd('/') + "/";
                 //得到所有的文件夹
-                return ListAllObjects(_init_listObjectsRequest);
+                return ListAllObjects(listObjectsRequest);
             }
             catch (Exception ex)
             {
