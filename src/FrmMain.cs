@@ -217,7 +217,6 @@ namespace combo_at
         public FrmMain()
         {
             InitializeComponent();
-            CheckForIllegalCrossThreadCalls = false;
             Control.CheckForIllegalCrossThreadCalls = false; //跨线程调用Control类会抛出异常
         }
 
@@ -516,7 +515,7 @@ namespace combo_at
             {
                 try
                 {
-                    object obj = this.Invoke(new SetDataDelegate(this.SetData));
+                    this.Invoke(new SetDataDelegate(this.SetData));
                 }
                 catch (Exception)
                 {

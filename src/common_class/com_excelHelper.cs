@@ -22,7 +22,7 @@ namespace combo_at.common_class
                 // The workbook is built from the stream in the constructor, so the stream can be
                 // closed before the sheet is read.
                 fs.Close();
-                XSSFSheet sheet = (XSSFSheet)workbook.GetSheet(sheetName);
+                ISheet sheet = workbook.GetSheet(sheetName);
                 {
                         int maxRow = sheet.LastRowNum;
                         // LastRowNum is zero-based, so <= includes the final row.
@@ -30,13 +30,13 @@ namespace combo_at.common_class
                         {
                         var row = sheet.GetRow(rowIndex);
 
-                        string[] row1 = new string[column];
+                        string[] rowValues = new string[column];
                         for (int c = 0; c < column; c++)
                         {
                             ICell cell = row?.GetCell(c);//空行没有行对象，其单元格都算空
-                            row1[c] = cell == null ? string.Empty : cell.ToString();
+                            rowValues[c] = cell == null ? string.Empty : cell.ToString();
                         }
-                        list.Add(row1);
+                        list.Add(rowValues);
                     }
                 }
                 return list;

@@ -89,7 +89,7 @@ namespace combo_at.user_control
             }
             // Taken before AppendText, so the Select below can colour just the new entry.
             int index = richTextBox1.Text.Length;  
-            common_class.EM_UartEvt  Uart_evt =(combo_at.common_class.EM_UartEvt)msg.Evt;
+            common_class.EM_UartEvt  Uart_evt =msg.Evt;
             if(Uart_evt== common_class.EM_UartEvt.RECV_EVT)
             {//接收
                 // Device CRLF is mapped to Environment.NewLine. Received text always gets a
