@@ -171,9 +171,9 @@ namespace combo_at.child_form
                 Expiration = DateTime.Now.AddMinutes(30),
                 ContentType = "image/*"
             };
-            var signedUrl1 = ossClient.GeneratePresignedUri(generatePresignedUriRequest);
-            string cdnUrl = cdn + signedUrl1.AbsolutePath;
-            string OssdUrl = signedUrl1.AbsoluteUri;
+            var signedUrl = ossClient.GeneratePresignedUri(generatePresignedUriRequest);
+            string cdnUrl = cdn + signedUrl.AbsolutePath;
+            string OssdUrl = signedUrl.AbsoluteUri;
 
             string[] url_cat = { cdnUrl, OssdUrl };
             return url_cat;
@@ -330,10 +330,10 @@ namespace combo_at.child_form
                 Expiration = DateTime.Now.AddMinutes(30),
                 ContentType = "image/*"
             };
-            var signedUrl1 = ossClient.GeneratePresignedUri(generatePresignedUriRequest);
+            var signedUrl = ossClient.GeneratePresignedUri(generatePresignedUriRequest);
 
-            string cdnUrl = cdn + signedUrl1.AbsolutePath;
-            string OssdUrl = signedUrl1.AbsoluteUri;
+            string cdnUrl = cdn + signedUrl.AbsolutePath;
+            string OssdUrl = signedUrl.AbsoluteUri;
 
             string[] url_cat = { cdnUrl, OssdUrl };
             return url_cat;
@@ -352,9 +352,9 @@ namespace combo_at.child_form
                 Expiration = DateTime.Now.AddMinutes(15),
                 ContentType = "image/*"
             };
-            var signedUrl1 = ossClient.GeneratePresignedUri(generatePresignedUriRequest);
+            var signedUrl = ossClient.GeneratePresignedUri(generatePresignedUriRequest);
 
-            return signedUrl1.AbsoluteUri;
+            return signedUrl.AbsoluteUri;
         }
 
         public ChildForm_ApplicationMarketApp()
@@ -393,7 +393,7 @@ namespace combo_at.child_form
         public void system_FirmsConfig(string path)
         {
             string BaseUrl1 = "https://firmware.example/" + path + "/system_WifiFirmsConfig.ini";
-            string PathFileName1 = "config/system_WifiFirmsConfig.ini";
+            string PathFileName1 = FrmMain.System_firms_config_path;
             Uri signedUrl1 = new Uri(BaseUrl1);
 
             List<Control> labelList = new List<Control>();
@@ -416,7 +416,7 @@ namespace combo_at.child_form
             }
 
             string BaseUrl2 = "https://firmware.example/" + path + "/system_BleFirmsConfig.ini";
-            PathFileName1 = "config/system_BleFirmsConfig.ini";
+            PathFileName1 = FrmMain.System_ble_firms_config_path;
             signedUrl1 = new Uri(BaseUrl2);
 
 
@@ -442,7 +442,7 @@ namespace combo_at.child_form
         {
             //获取一个URL，使用SDK给一个URL
             string BaseUrl = "https://firmware.example/COM-AT/COM-AT-FIRMS-INFO/system_WifiFirmsConfig.ini";
-            string PathFileName = "config/system_WifiFirmsConfig.ini";
+            string PathFileName = FrmMain.System_firms_config_path;
             AliyunOss();
             Uri signedUrl = new Uri(BaseUrl);
 
@@ -457,7 +457,7 @@ namespace combo_at.child_form
             Console.WriteLine("PathFileName:{0}", readText);
 
             BaseUrl = "https://firmware.example/COM-AT/COM-AT-FIRMS-INFO/system_BleFirmsConfig.ini";
-            PathFileName = "config/system_BleFirmsConfig.ini";
+            PathFileName = FrmMain.System_ble_firms_config_path;
             AliyunOss();
             signedUrl = new Uri(BaseUrl);
 
@@ -485,8 +485,7 @@ namespace combo_at.child_form
         private void APP_Click(object sender, MouseEventArgs e)
         {
             Button btn = (Button)sender;
-            string Start_path = "";
-            Start_path = Start_path + btn.Tag;
+            string Start_path = "" + btn.Tag;
             Console.WriteLine("exe_path:{0}", Start_path);
 
             new Thread(() =>
@@ -630,7 +629,6 @@ namespace combo_at.child_form
         private void button_Click(object sender, MouseEventArgs e)
         {
             Button btn = (Button)sender;
-            MouseEventArgs Mouse_e = e;
             string Start_path = urlFirms + btn.Tag;
 
             string exe_path = (string)((PanelEx)btn.Parent).Tag;
@@ -643,7 +641,7 @@ namespace combo_at.child_form
             {
                 try
                 {
-                    if (Mouse_e.Button == System.Windows.Forms.MouseButtons.Left)
+                    if (e.Button == System.Windows.Forms.MouseButtons.Left)
                     {
                         FolderBrowserDialog dialog = new FolderBrowserDialog();
                         dialog.Description = "请选择保存所在文件夹";
@@ -823,7 +821,6 @@ namespace combo_at.child_form
         private void add_firms_Icon(string exe_path, string name, string icon_path, string Description, string detailed_description)
         {
             int count = LayoutPanel1.Controls.Count;
-            int locatonLeft1 = count;
 
             #region button
             Button button = new Button();
@@ -945,7 +942,7 @@ namespace combo_at.child_form
             panelConter_.Controls.Add(button);
             panelConter_.Controls.Add(textboxNote);
 
-            panelConter_.Location = new System.Drawing.Point(0, locatonLeft1 * 102);
+            panelConter_.Location = new System.Drawing.Point(0, count * 102);
             panelConter_.Name = "panelConter";
             panelConter_.Size = new System.Drawing.Size(800, 100);
             panelConter_.Start_path = null;
