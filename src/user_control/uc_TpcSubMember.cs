@@ -53,12 +53,12 @@ namespace combo_at.user_control
         {
            common_class.com_json.Com_json_interface com_Json_Interface = new common_class.com_json.Com_json_interface("AT_MQTT", "AT_MQTT_UNSUB", at_form.at_form_mqtt.AT_TYPES_STRING);
             List<common_class.com_json.ST_AtParam> AtParams = new List<common_class.com_json.ST_AtParam>();
-            common_class.com_json.ST_AtParam Com_json_Iterface = default(common_class.com_json.ST_AtParam);
-            Com_json_Iterface.type = "topic";
-            Com_json_Iterface.StringConvert = false;
+            common_class.com_json.ST_AtParam AtParam = default(common_class.com_json.ST_AtParam);
+            AtParam.type = "topic";
+            AtParam.StringConvert = false;
             // The topic is sent wrapped in double quotes. For example, a/b becomes "a/b".
-            Com_json_Iterface.type_value = "\""+this.Topic+"\"";
-            AtParams.Add(Com_json_Iterface);
+            AtParam.type_value = "\""+this.Topic+"\"";
+            AtParams.Add(AtParam);
             // The tile removes itself only when FUNC_CMD returns true. Otherwise it stays on
             // screen.
             if(com_Json_Interface.FUNC_CMD(in AtParams))
